@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL.Infrastructure
+{
+    /// <summary>
+    /// Configuration of the SAL, handed in by the SAL.
+    /// </summary>
+    public interface ISALConfiguration
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL.Infrastructure
+{
+    /// <summary>
+    /// Information about the current session.
+    /// </summary>
+    public interface ISessionInformation
+    {
+    }
+}
