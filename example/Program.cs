@@ -21,7 +21,7 @@ namespace Rendario.Applications.SAL.RetractableDevices.Example
                 Console.WriteLine(each.DeviceType + ": " + each.State.ActualValue + " (" + each.Hint + ")");
             }
 
-            IRetractableDevice device = manager.DeviceList[0];
+            IRetractableDevice device = manager[RetractableDeviceType.Detector];
             device.State.ActualValueChanged += (sender, e) => Console.WriteLine(device.DeviceType + " is now " + e.Value);
             device.Insert();
             device.Retract();

@@ -3,6 +3,7 @@ namespace Rendario.Applications.SAL.RetractableDevices
     using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
+    using System.Linq;
     using Rendario.Applications.SAL.Infrastructure;
 
     /// <summary>
@@ -47,7 +48,7 @@ namespace Rendario.Applications.SAL.RetractableDevices
         /// <returns>True if retractabledevice the manager contains the specified type of a retractable device, false otherwise.</returns>
         public bool Contains(RetractableDeviceType type)
         {
-            return false;
+            return this.DeviceList.Any(device => device.DeviceType == type);
         }
 
         /// <summary>
@@ -62,6 +63,12 @@ namespace Rendario.Applications.SAL.RetractableDevices
         {
             get
             {
+                IRetractableDevice device = this.DeviceList.FirstOrDefault(each => each.DeviceType == type);
+                if (device != null)
+                {
+                    return device;
+                }
+
                 throw new System.Collections.Generic.KeyNotFoundException(
                     "Device type " + type + " was not found in the list of retractable devices.");
             }

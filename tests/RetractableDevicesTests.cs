@@ -35,6 +35,21 @@ namespace Rendario.Applications.SAL.RetractableDevices.Tests
         }
 
         /// <summary>
+        /// Each type is found by Contains and the indexer; a type outside the enum is not.
+        /// </summary>
+        [Fact]
+        public void FindsDevicesByType()
+        {
+            Assert.All(Enum.GetValues<RetractableDeviceType>(), type =>
+            {
+                Assert.True(this.manager.Contains(type));
+                Assert.Equal(type, this.manager[type].DeviceType);
+            });
+            Assert.False(this.manager.Contains((RetractableDeviceType)99));
+            Assert.Throws<KeyNotFoundException>(() => this.manager[(RetractableDeviceType)99]);
+        }
+
+        /// <summary>
         /// Insert clears CanInsert before the state changes and sets CanRetract after it; a second insert is refused.
         /// </summary>
         [Fact]
