@@ -25,12 +25,7 @@ namespace Rendario.Applications.SAL.RetractableDevices.Tests
         public void ListsOneRetractedDevicePerType()
         {
             Assert.Equal(Enum.GetValues<RetractableDeviceType>(), this.manager.DeviceList.Select(device => device.DeviceType));
-            Assert.All(this.manager.DeviceList, device =>
-            {
-                Assert.Equal(RetractableDeviceState.Retracted, device.State.ActualValue);
-                Assert.True(device.CanInsert.ActualValue);
-                Assert.False(device.CanRetract.ActualValue);
-            });
+            Assert.All(this.manager.DeviceList, device => AssertState(device, RetractableDeviceState.Retracted));
             Assert.Throws<NotSupportedException>(() => this.manager.DeviceList.Add(this.manager.DeviceList[0]));
         }
 
@@ -60,13 +55,9 @@ namespace Rendario.Applications.SAL.RetractableDevices.Tests
             device.Insert();
             Assert.Equal(new[] { "CanInsert False", "State Inserted", "CanRetract True" }, events);
 
-            InvalidOperationException refused = Assert.Throws<InvalidOperationException>(() => device.Insert());
-            Assert.Contains(device.DeviceType.ToString(), refused.Message);
-            Assert.Contains(device.Hint, refused.Message);
+            AssertRefused(device, device.Insert);
             Assert.Equal(3, events.Count);
-            Assert.Equal(RetractableDeviceState.Inserted, device.State.ActualValue);
-            Assert.False(device.CanInsert.ActualValue);
-            Assert.True(device.CanRetract.ActualValue);
+            AssertState(device, RetractableDeviceState.Inserted);
         }
 
         /// <summary>
@@ -77,18 +68,14 @@ namespace Rendario.Applications.SAL.RetractableDevices.Tests
         {
             IRetractableDevice device = this.manager.DeviceList[1];
             List<string> events = Record(device);
-            InvalidOperationException refused = Assert.Throws<InvalidOperationException>(() => device.Retract());
-            Assert.Contains(device.DeviceType.ToString(), refused.Message);
-            Assert.Contains(device.Hint, refused.Message);
+            AssertRefused(device, device.Retract);
             Assert.Empty(events);
 
             device.Insert();
             events.Clear();
             device.Retract();
             Assert.Equal(new[] { "CanRetract False", "State Retracted", "CanInsert True" }, events);
-            Assert.Equal(RetractableDeviceState.Retracted, device.State.ActualValue);
-            Assert.True(device.CanInsert.ActualValue);
-            Assert.False(device.CanRetract.ActualValue);
+            AssertState(device, RetractableDeviceState.Retracted);
         }
 
         /// <summary>
@@ -109,6 +96,30 @@ namespace Rendario.Applications.SAL.RetractableDevices.Tests
             device.State = other.State;
             Assert.Same(state, device.State);
             Assert.Equal(new[] { "State Inserted" }, events);
+        }
+
+        /// <summary>
+        /// Asserts a device's state, and that only the action leaving it is allowed.
+        /// </summary>
+        /// <param name="device">The device.</param>
+        /// <param name="state">The state it must be in.</param>
+        private static void AssertState(IRetractableDevice device, RetractableDeviceState state)
+        {
+            Assert.Equal(state, device.State.ActualValue);
+            Assert.Equal(state == RetractableDeviceState.Retracted, device.CanInsert.ActualValue);
+            Assert.Equal(state == RetractableDeviceState.Inserted, device.CanRetract.ActualValue);
+        }
+
+        /// <summary>
+        /// Asserts that an action is refused with a message naming the device type and its hint.
+        /// </summary>
+        /// <param name="device">The device.</param>
+        /// <param name="action">The refused action.</param>
+        private static void AssertRefused(IRetractableDevice device, Action action)
+        {
+            InvalidOperationException refused = Assert.Throws<InvalidOperationException>(action);
+            Assert.Contains(device.DeviceType.ToString(), refused.Message);
+            Assert.Contains(device.Hint, refused.Message);
         }
 
         /// <summary>
