@@ -3,10 +3,6 @@ namespace Rendario.Applications.SAL.RetractableDevices
     using System;
     using Microsoft.Practices.EnterpriseLibrary.PolicyInjection;
     using Rendario.Applications.SAL.Infrastructure;
-    using Rendario.Applications.SAL.RetractableDevices;
-    using Rendario;
-
-	using Rendario.Applications.SAL;
 
     /// <summary>
     /// Implementation of a RetractableDevice.
