@@ -21,19 +21,19 @@ namespace Rendario.Applications.SAL.RetractableDevices
         public RetractableDeviceManager(SessionInformation sessionInfo, string objectModelName)
 		{
             // Create the list of retractable devices
-            List<IRetractableDevice> RetractableDevices = new List<IRetractableDevice>();
+            List<IRetractableDevice> retractableDevices = new List<IRetractableDevice>();
             // One device is created for every value of RetractableDeviceType, in ascending order
             // of the underlying values. Adding a member to the enum adds a device here without
             // other changes.
             foreach (RetractableDeviceType deviceType in Enum.GetValues(typeof(RetractableDeviceType)))
             {
-                RetractableDevices.Add(new RetractableDevice(sessionInfo, deviceType));
+                retractableDevices.Add(new RetractableDevice(sessionInfo, deviceType));
             }
 
             // The list is wrapped read-only, so callers cannot add, remove or replace devices.
             // Calls such as Add throw NotSupportedException. The devices themselves can still be
             // inserted and retracted.
-            this.DeviceList = new ReadOnlyCollection<IRetractableDevice>(RetractableDevices);
+            this.DeviceList = new ReadOnlyCollection<IRetractableDevice>(retractableDevices);
 		}
 
         /// <summary>
