@@ -69,7 +69,7 @@ namespace Rendario.Applications.SAL.RetractableDevices
                     return device;
                 }
 
-                throw new System.Collections.Generic.KeyNotFoundException(
+                throw new KeyNotFoundException(
                     "Device type " + type + " was not found in the list of retractable devices.");
             }
         }
