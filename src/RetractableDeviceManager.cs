@@ -37,15 +37,15 @@ namespace Rendario.Applications.SAL.RetractableDevices
 		}
 
         /// <summary>
-        /// Gets the list of retracatble devices,
+        /// Gets the list of retractable devices.
         /// </summary>
         public IList<IRetractableDevice> DeviceList { get; private set; }
 
         /// <summary>
-        /// Indicates whetner the device manager contains the specified type of a retractable device.
+        /// Indicates whether the device manager contains the specified type of a retractable device.
         /// </summary>
         /// <param name="type">Type of the retractable device.</param>
-        /// <returns>True if retractabledevice the manager contains the specified type of a retractable device, false otherwise.</returns>
+        /// <returns>True if the manager contains the specified type of a retractable device, false otherwise.</returns>
         public bool Contains(RetractableDeviceType type)
         {
             return this.DeviceList.Any(device => device.DeviceType == type);
@@ -57,8 +57,8 @@ namespace Rendario.Applications.SAL.RetractableDevices
         /// <value>
         /// A retractable device identified by its type.
         /// </value>
-        /// <param name="type">Type of the reactable device.</param>
-        /// <returns>A reactable device identified by its type.</returns>
+        /// <param name="type">Type of the retractable device.</param>
+        /// <returns>A retractable device identified by its type.</returns>
         public IRetractableDevice this[RetractableDeviceType type]
         {
             get
